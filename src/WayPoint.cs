@@ -69,9 +69,9 @@ namespace Pelbenor.Galtazo.RoutePlanner.RoutePlannerLib
 			double longRd1 = this.Longitude * Math.PI / 180;
 			double longRd2 = target.Longitude * Math.PI / 180;
 
-			// Spherical law of cosines on a 6371 km earth radius; rounding can push the argument
-			// just above 1, giving NaN for equal points.
-			double erg = 6371 * Math.Acos(Math.Sin(latRd1) * Math.Sin(latRd2) + Math.Cos(latRd1) * Math.Cos(latRd2) * Math.Cos(longRd1 - longRd2));
+			// Spherical law of cosines on a 6371 km earth radius; the argument is kept at most 1,
+			// as rounding can push it just above 1 for equal points.
+			double erg = 6371 * Math.Acos(Math.Min(1, Math.Sin(latRd1) * Math.Sin(latRd2) + Math.Cos(latRd1) * Math.Cos(latRd2) * Math.Cos(longRd1 - longRd2)));
 
 			return erg;
 		}

@@ -15,6 +15,7 @@ namespace Pelbenor.Galtazo.RoutePlanner.RoutePlannerLib.Tests
 
 			Assert.Equal(95.4, zurich.Distance(bern), 1);
 			Assert.Equal(95.4, bern.Distance(zurich), 1);
+			Assert.Equal(0, new WayPoint("Genf", 46.21, 6.14).Distance(new WayPoint("Genf", 46.21, 6.14)));
 		}
 
 		[Fact]
