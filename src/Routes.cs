@@ -93,6 +93,7 @@ namespace Pelbenor.Galtazo.RoutePlanner.RoutePlannerLib
 				distances[name] = double.PositiveInfinity;
 			}
 			distances[fromCity] = 0;
+			List<Link> modeLinks = this.links.Where(l => l.TransportMode == mode).ToList();
 
 			while (open.Count > 0)
 			{
@@ -103,7 +104,7 @@ namespace Pelbenor.Galtazo.RoutePlanner.RoutePlannerLib
 				}
 				open.Remove(current);
 
-				foreach (Link link in this.links.Where(l => l.TransportMode == mode))
+				foreach (Link link in modeLinks)
 				{
 					Link step = null;
 					if (link.FromCity.Name == current)
