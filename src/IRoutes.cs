@@ -29,6 +29,6 @@ namespace Pelbenor.Galtazo.RoutePlanner.RoutePlannerLib
 		/// <param name="toCity">Name of the to-city</param>
 		/// <param name="mode">the transport mode</param>
 		/// <returns>List of Links along the route</returns>
-		System.Collections.Generic.List<Link> FindShortestRouteBetween(string fromCity, string toCity, TransportModes mode);
+		List<Link> FindShortestRouteBetween(string fromCity, string toCity, TransportModes mode);
 	}
 }
