@@ -17,16 +17,13 @@ namespace Pelbenor.Galtazo.RoutePlanner.RoutePlannerLib.Util
 		/// <returns></returns>
 		public static IEnumerable<string[]> GetSplittedLines(this TextReader reader, char splitChar)
 		{
-			string[] result;
-
 			string line;
 			// Lines are read lazily; nothing is read until the sequence is enumerated, and each
 			// yield advances the shared reader.
 			while ((line = reader.ReadLine()) != null)
 			{
 				// Empty fields are kept, so "a;;b" split on ';' gives three entries.
-				result = line.Split(splitChar);
-				yield return result;
+				yield return line.Split(splitChar);
 			}
 
 		}
