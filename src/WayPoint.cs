@@ -71,9 +71,7 @@ namespace Pelbenor.Galtazo.RoutePlanner.RoutePlannerLib
 
 			// Spherical law of cosines on a 6371 km earth radius; the argument is kept at most 1,
 			// as rounding can push it just above 1 for equal points.
-			double erg = 6371 * Math.Acos(Math.Min(1, Math.Sin(latRd1) * Math.Sin(latRd2) + Math.Cos(latRd1) * Math.Cos(latRd2) * Math.Cos(longRd1 - longRd2)));
-
-			return erg;
+			return 6371 * Math.Acos(Math.Min(1, Math.Sin(latRd1) * Math.Sin(latRd2) + Math.Cos(latRd1) * Math.Cos(latRd2) * Math.Cos(longRd1 - longRd2)));
 		}
 
 		#region Operatoren
